@@ -37,7 +37,7 @@ namespace PRIDENO.GIS.ArcGISWeb
             var properties = new Dictionary<string, object>();
             // The browser factory exposes this object to page script under the name given by
             // "objectName".
-            properties.Add("objForScripting", _objForScripting);
+            properties.Add("objectForScripting", _objForScripting);
             properties.Add("objectName", "cef");
             _browser = WebBrowserFactory.CreateWebBrowser(browserType,properties);
             _browser.ReloadEvent += _browser_ReloadEvent;

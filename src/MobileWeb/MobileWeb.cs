@@ -37,7 +37,7 @@ namespace PRIDENO.GIS.MobileWeb
 
             // The handler is attached before the object goes into the browser parameters, so no
             // script call can arrive before it is wired up.
-            _objForScripting = new MobileForScripting();
+            _objForScripting = new ArcGISWeb.ObjForScripting();
             _objForScripting.ScriptCalling += _objForScripting_ScriptCalling;
             // 初始化视频浏览器
             if (parameter == null)

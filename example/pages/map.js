@@ -1,0 +1,10 @@
+// 示例地图页：每行一条语句，由替身浏览器执行
+cef.showEquipmentInformation("cam-7")
+cef.selectReal("c1,,c2,", "120.1,120.2", "30.1,30.2", "", "A,B")
+cef.selectReplay("c9,", "120.1", "30.1", "", "C")
+cef.printScreen()
+cef.OnScriptCall("{\"cmd\":1000,\"cameraId\":\"live-3\"}")
+cef.OnScriptCall("not json")
+window.download("mobile.js")
+window.download("missing.zip")
+cef.events("loadend")

@@ -1,0 +1,11 @@
+// 示例手机视频页：每行一条语句，由替身浏览器执行
+MobileVideo.OnScriptCall("{\"cmd\":0,\"payload\":{\"sessionid\":\"s-1\",\"url\":\"http://localhost/manage\",\"severUrl\":\"http://localhost/video\",\"nickname\":\"demo\"}}")
+MobileVideo.OnScriptCall("{\"cmd\":0,\"payload\":{\"sessionid\":\"s-1\"}}")
+MobileVideo.OnScriptCall("{\"cmd\":1,\"payload\":{\"id\":\"v1\",\"gbCode\":\"3201\",\"name\":\"gate\"}}")
+MobileVideo.OnScriptCall("{\"cmd\":7,\"payload\":[{\"id\":\"v1\"},{\"id\":\"v2\"}]}")
+MobileVideo.OnScriptCall("{\"cmd\":3,\"payload\":{\"cameraId\":\"h1\",\"starttime\":\"2026-12-01 08:00:00\",\"endtime\":\"2026-12-01 09:00:00\"}}")
+MobileVideo.OnScriptCall("{\"cmd\":8,\"payload\":{\"mdevType\":[\"video\",\"alarm\"],\"department\":\"d1\"}}")
+window.open("http://localhost/help")
+window.download("map.js")
+MobileVideo.OnScriptCall("{\"cmd\":4}")
+MobileVideo.OnScriptCall("{\"cmd\":6}")

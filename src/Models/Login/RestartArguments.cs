@@ -1,0 +1,9 @@
+namespace PRIDENO.Models.Login
+{
+    /// <summary>重启参数</summary>
+    public enum RestartArguments
+    {
+        /// <summary>重启</summary>
+        Restart
+    }
+}
