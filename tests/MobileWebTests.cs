@@ -93,19 +93,19 @@ namespace PRIDENO.GIS.Tests
         [Fact]
         public void WebProxy_LogsEveryPageMessageOnlyWhenTrue()
         {
-            Assert.DoesNotContain("WebToClientData", TestSupport.CaptureError(() => Send("{\"cmd\":42}")));
+            Assert.DoesNotContain("WebToClientData", TestSupport.Capture(() => Send("{\"cmd\":42}")).Error);
             RuntimeData.LocalCache["WebProxy"] = "true";
-            Assert.Contains("WebToClientData：{\"cmd\":42}", TestSupport.CaptureError(() => Send("{\"cmd\":42}")));
+            Assert.Contains("WebToClientData：{\"cmd\":42}", TestSupport.Capture(() => Send("{\"cmd\":42}")).Error);
         }
 
         [Fact]
         public void HostCalls_ReachPageFunctions()
         {
-            var output = TestSupport.CaptureOut(() =>
+            var output = TestSupport.Capture(() =>
             {
                 _web.MapSynchronousControl("{\"a\":1}");
                 _web.TrackQuerySeedInfo("{\"b\":2}");
-            });
+            }).Out;
             Assert.Equal(new[] { "VideoSynchronousControl({\"a\":1})", "PanSeedMessage({\"b\":2})" },
                 output.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
         }
@@ -126,7 +126,7 @@ namespace PRIDENO.GIS.Tests
         [Fact]
         public void UnknownCommandOrNotJson_RaisesNoMessage()
         {
-            var errors = TestSupport.CaptureError(() => Send("{\"cmd\":42,\"payload\":{}}", "not json"));
+            var errors = TestSupport.Capture(() => Send("{\"cmd\":42,\"payload\":{}}", "not json")).Error;
             Assert.Empty(_messages);
             Assert.DoesNotContain("script error", errors);
         }

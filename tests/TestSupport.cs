@@ -16,38 +16,23 @@ namespace PRIDENO.GIS.Tests
             return page;
         }
 
-        /// <summary>截取 action 写到标准输出的内容</summary>
-        public static string CaptureOut(Action action)
+        /// <summary>截取 action 写到标准输出和标准错误的内容</summary>
+        public static (string Out, string Error) Capture(Action action)
         {
-            var original = Console.Out;
-            var writer = new StringWriter();
-            Console.SetOut(writer);
+            var (output, error) = (Console.Out, Console.Error);
+            var (outWriter, errorWriter) = (new StringWriter(), new StringWriter());
+            Console.SetOut(outWriter);
+            Console.SetError(errorWriter);
             try
             {
                 action();
             }
             finally
             {
-                Console.SetOut(original);
+                Console.SetOut(output);
+                Console.SetError(error);
             }
-            return writer.ToString();
-        }
-
-        /// <summary>截取 action 写到标准错误的内容</summary>
-        public static string CaptureError(Action action)
-        {
-            var original = Console.Error;
-            var writer = new StringWriter();
-            Console.SetError(writer);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetError(original);
-            }
-            return writer.ToString();
+            return (outWriter.ToString(), errorWriter.ToString());
         }
     }
 }

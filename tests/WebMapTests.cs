@@ -81,7 +81,7 @@ namespace PRIDENO.GIS.Tests
         [Fact]
         public void PanTo_CallsPagePanToWithPosition()
         {
-            var output = TestSupport.CaptureOut(() => _map.PanTo(120.5, 30.25, 12)).Trim();
+            var output = TestSupport.Capture(() => _map.PanTo(120.5, 30.25, 12)).Out.Trim();
             Assert.StartsWith("PanTo(", output);
             var msg = JObject.Parse(output.Substring("PanTo(".Length).TrimEnd(')'));
             Assert.Equal(120.5, (double)msg["lng"]);
@@ -114,10 +114,10 @@ namespace PRIDENO.GIS.Tests
         [Fact]
         public void CallsWithoutJsonOrKnownCommand_RaiseNoMessage()
         {
-            var errors = TestSupport.CaptureError(() => _map.Load(TestSupport.WritePage(
+            var errors = TestSupport.Capture(() => _map.Load(TestSupport.WritePage(
                 "cef.OnScriptCall(\"not json\")",
                 "cef.OnScriptCall(\"{\\\"cmd\\\":4242}\")",
-                "cef.OnScriptCall(\"{\\\"cmd\\\":1}\")")));
+                "cef.OnScriptCall(\"{\\\"cmd\\\":1}\")"))).Error;
             Assert.Empty(_messages);
             Assert.Contains("ERROR PRIDENO.GIS.ArcGISWeb.Map._objForScripting_ScriptCalling", errors);
             Assert.DoesNotContain("script error", errors);
