@@ -72,7 +72,7 @@ namespace MapHost
 
         private static void Run(string command, string rest, IWebBase view, WebMap map, WebBase web, Func<Action, Task<bool>> getLoaded)
         {
-            if (rest == null && command != "reload" && Array.IndexOf(Commands, command) >= 0)
+            if (rest == null && Array.IndexOf(Commands, command) >= 0)
             {
                 throw new ArgumentException($"{command}: missing argument");
             }
