@@ -124,6 +124,15 @@ namespace PRIDENO.GIS.Tests
         }
 
         [Fact]
+        public void PageLoad_BeforeAnyWaitAndWithoutNewWindowHandler_StillCompletesLaterWait()
+        {
+            var errors = TestSupport.Capture(() => _web.Load(TestSupport.WritePage("window.open(\"http://localhost/help\")"))).Error;
+            Assert.DoesNotContain("script error", errors);
+            Assert.True(_web.GetMapLoadedAsync(null).IsCompleted);
+            Assert.True(new MobileWeb.OpenWebBrowser().GetMapLoadedAsync(null).IsCompleted);
+        }
+
+        [Fact]
         public void UnknownCommandOrNotJson_RaisesNoMessage()
         {
             var errors = TestSupport.Capture(() => Send("{\"cmd\":42,\"payload\":{}}", "not json")).Error;

@@ -79,6 +79,15 @@ namespace PRIDENO.GIS.Tests
         }
 
         [Fact]
+        public async Task LoadEnd_BeforeAnyWait_StillCompletesLaterWait()
+        {
+            var errors = TestSupport.Capture(() => _map.Load(TestSupport.WritePage("cef.events(\"loadend\")"))).Error;
+            Assert.DoesNotContain("script error", errors);
+            var loaded = _map.GetMapLoadedAsync(null);
+            Assert.True(loaded.IsCompleted && await loaded);
+        }
+
+        [Fact]
         public void PanTo_CallsPagePanToWithPosition()
         {
             var output = TestSupport.Capture(() => _map.PanTo(120.5, 30.25, 12)).Out.Trim();

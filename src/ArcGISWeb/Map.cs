@@ -21,7 +21,7 @@ namespace PRIDENO.GIS.ArcGISWeb
     /// </summary>
     internal class Map : WebMap
     {
-        private TaskCompletionSource<bool> _tsMapLoaded;
+        private readonly TaskCompletionSource<bool> _tsMapLoaded = new TaskCompletionSource<bool>();
 
         /// <summary>调用web的接口</summary>
         private readonly ObjForScripting _objForScripting;
@@ -90,7 +90,7 @@ namespace PRIDENO.GIS.ArcGISWeb
                     case MessageCmd.PlaybackCameraRequest:
                         var playbackRequestMsg = jsonParams.DeserializeObject<PlaybackRequestMsg>();
                         if (playbackRequestMsg != null)
-                            Message?.Invoke(this, MapMessageType.PlaybackCamera, new PlaybackCameraEventArgs() { CameraId = playbackRequestMsg.CameraId });
+                            Message?.Invoke(this, MapMessageType.PlaybackCamera, new PlaybackCameraEventArgs() { CameraId = playbackRequestMsg.CameraId, Begin = playbackRequestMsg.Begin, End = playbackRequestMsg.End });
                         break;
                     case MessageCmd.CamerasSelectionChanged:
                         var camerasSelectionMsg = jsonParams.DeserializeObject<SelecteCamerasMsg>();
@@ -155,14 +155,11 @@ namespace PRIDENO.GIS.ArcGISWeb
 
 
         /// <summary>
-        /// Each call replaces the completion source, so only the most recent caller is completed by
-        /// the next load notice.
+        /// Every caller waits on the same completion source, which a load notice completes whether
+        /// it arrives before or after the call.
         /// </summary>
         public override async Task<bool> GetMapLoadedAsync(Action action)
         {
-            // The source is created here, so a load notice that arrives before the first call
-            // finds it null.
-            _tsMapLoaded = new TaskCompletionSource<bool>();
             var result = await _tsMapLoaded.Task;
             if (result)
             {

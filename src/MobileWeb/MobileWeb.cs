@@ -20,10 +20,10 @@ namespace PRIDENO.GIS.MobileWeb
     public class MobileWeb : WebBase
     {
         /// <summary>
-        /// Created only by GetMapLoadedAsync; until that runs, a PageLoaded event finds it null and
-        /// is dropped, so a page that loads before anyone waits never completes a later wait.
+        /// Created with the view, so a PageLoaded event that comes before anyone waits still
+        /// completes a later wait.
         /// </summary>
-        private TaskCompletionSource<bool> _tsMapLoaded;
+        private readonly TaskCompletionSource<bool> _tsMapLoaded = new TaskCompletionSource<bool>();
         private readonly ObjectForScripting _objForScripting;
 
         public override bool IsShowErrorUI
@@ -45,10 +45,10 @@ namespace PRIDENO.GIS.MobileWeb
                 parameter = new Dictionary<string, object>();
             }
 
-            // Dictionary.Add throws if the caller's dictionary already holds "objectForScripting"
-            // or "objectName", and a caller's dictionary is modified in place.
-            parameter.Add("objectForScripting", _objForScripting);
-            parameter.Add("objectName", "MobileVideo");
+            // The indexer replaces entries a reused dictionary already holds; a caller's dictionary
+            // is modified in place.
+            parameter["objectForScripting"] = _objForScripting;
+            parameter["objectName"] = "MobileVideo";
 
             _browser = WebBrowserFactory.CreateWebBrowser(browserType, parameter);
             // This reads the getter, which reads _browser itself, so it copies the browser's own
@@ -65,13 +65,12 @@ namespace PRIDENO.GIS.MobileWeb
 
         private void _browser_NewWindowEvent(string obj)
         {
-            NewWindowEvent(obj);
+            NewWindowEvent?.Invoke(obj);
         }
 
         private void _browser_PageLoaded(IWebBrowser obj)
         {
-            // TrySetResult makes repeated page loads harmless; only the first load after a wait
-            // completes it.
+            // TrySetResult makes repeated page loads harmless; only the first load completes it.
             _tsMapLoaded?.TrySetResult(true);
         }
 
@@ -203,10 +202,7 @@ namespace PRIDENO.GIS.MobileWeb
 
         public override async Task<bool> GetMapLoadedAsync(Action action)
         {
-            // Each call replaces the source, so an earlier caller still waiting on the old task is
-            // never completed.
-            _tsMapLoaded = new TaskCompletionSource<bool>();
-
+            // Every caller waits on the same source, so all of them are completed by the load.
             var result = await _tsMapLoaded.Task;
 
             if (result)

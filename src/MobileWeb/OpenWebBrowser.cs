@@ -11,7 +11,7 @@ namespace PRIDENO.GIS.MobileWeb
 {
     partial class OpenWebBrowser : WebBase
     {
-        private TaskCompletionSource<bool> _tsMapLoaded;
+        private readonly TaskCompletionSource<bool> _tsMapLoaded = new TaskCompletionSource<bool>();
 
         public override event Action<IWeb, WebMessageType, MessageArgsBase> Message;
         public override event Action<IWebBase> ReloadEvent;
@@ -19,8 +19,7 @@ namespace PRIDENO.GIS.MobileWeb
 
         public OpenWebBrowser()
         {
-            // _tsMapLoaded is always null here, so this does nothing; GetMapLoadedAsync on this
-            // class waits for ever because nothing completes its task.
+            // No page is embedded, so the view counts as loaded from the start.
             _tsMapLoaded?.TrySetResult(true);
         }
 
@@ -30,13 +29,10 @@ namespace PRIDENO.GIS.MobileWeb
         }
 
         /// <summary>
-        /// Unlike MobileWeb, no browser event completes the task, so callers must not await this
-        /// without a timeout.
+        /// Unlike MobileWeb, no browser event completes the task; the constructor already has.
         /// </summary>
         public override async Task<bool> GetMapLoadedAsync(Action action = null)
         {
-            _tsMapLoaded = new TaskCompletionSource<bool>();
-
             var result = await _tsMapLoaded.Task;
 
             if (result)
