@@ -71,7 +71,7 @@ namespace PRIDENO.GIS.MobileWeb
         private void _browser_PageLoaded(IWebBrowser obj)
         {
             // TrySetResult makes repeated page loads harmless; only the first load completes it.
-            _tsMapLoaded?.TrySetResult(true);
+            _tsMapLoaded.TrySetResult(true);
         }
 
         private void _browser_DownLoadedEvent(bool arg1, string arg2)

@@ -20,7 +20,7 @@ namespace PRIDENO.GIS.MobileWeb
         public OpenWebBrowser()
         {
             // No page is embedded, so the view counts as loaded from the start.
-            _tsMapLoaded?.TrySetResult(true);
+            _tsMapLoaded.TrySetResult(true);
         }
 
         public override void BrowserFocus()
