@@ -41,18 +41,14 @@ namespace PRIDENO.GIS.ArcGISWeb
             properties.Add("objectName", "cef");
             _browser = WebBrowserFactory.CreateWebBrowser(browserType,properties);
             _browser.ReloadEvent += _browser_ReloadEvent;
-            _browser.DownLoadedEvent += _browser_DownLoadedEvent1;
+            _browser.DownLoadedEvent += _browser_DownLoadedEvent;
 
         }
 
-        /// <summary>
-        /// arg1 tells whether the download succeeded, and arg2 is passed through as the alert's
-        /// detail text.
-        /// </summary>
-        private void _browser_DownLoadedEvent1(bool arg1, string arg2)
+        private void _browser_DownLoadedEvent(bool succeeded, string detail)
         {
-            string msg = arg1 ? "成功" : "失败";
-            this.DesktopAlert("下载文件","文件下载"+msg+"！",arg2);
+            string msg = succeeded ? "成功" : "失败";
+            this.DesktopAlert("下载文件","文件下载"+msg+"！",detail);
         }
 
         private void _browser_ReloadEvent(IWebBrowser obj)
@@ -115,9 +111,9 @@ namespace PRIDENO.GIS.ArcGISWeb
                         Message?.Invoke(this, MapMessageType.CaptureScreen, new MapCommonMessageArgs());
                         break;
                     case MessageCmd.CameraDetails:
-                        var myMsg = jsonParams.DeserializeObject<CameraMsg>();
-                        if (myMsg != null)
-                            Message?.Invoke(this, MapMessageType.CameraDetails, new MapCommonMessageArgs() { CameraId = myMsg.CameraId });
+                        var cameraMsg = jsonParams.DeserializeObject<CameraMsg>();
+                        if (cameraMsg != null)
+                            Message?.Invoke(this, MapMessageType.CameraDetails, new MapCommonMessageArgs() { CameraId = cameraMsg.CameraId });
                         break;
                     // The JSON "cmd" value for this case is 2, the enum's implicit position after
                     // None and MapClick.
