@@ -74,10 +74,10 @@ namespace PRIDENO.GIS.MobileWeb
             _tsMapLoaded.TrySetResult(true);
         }
 
-        private void _browser_DownLoadedEvent(bool arg1, string arg2)
+        private void _browser_DownLoadedEvent(bool succeeded, string detail)
         {
-            var returnMessage = arg1 ? "成功" : "失败";
-            this.DesktopAlert("下载文件", $"文件下载{returnMessage}！", arg2);
+            var returnMessage = succeeded ? "成功" : "失败";
+            this.DesktopAlert("下载文件", $"文件下载{returnMessage}！", detail);
         }
 
         private void _browser_ReloadEvent(IWebBrowser obj)
@@ -132,13 +132,13 @@ namespace PRIDENO.GIS.MobileWeb
                     break;
                 //关闭实时播放视频
                 case WebMessageType.CloseRealtimeVideos:
-                    var releasetimeVideoMsg = Util.JsonConvert.DeserializeObject<MobileMessage<List<VideoPlayModel>>>(jsonParams);
+                    var closeRealtimeVideosMsg = Util.JsonConvert.DeserializeObject<MobileMessage<List<VideoPlayModel>>>(jsonParams);
                     // A null payload list still passes this check and is forwarded as a null
                     // VideoPlays list.
-                    if (releasetimeVideoMsg == null)
+                    if (closeRealtimeVideosMsg == null)
                         return;
                     var videoPlay = new VideoPlayArrayModel();
-                    videoPlay.VideoPlays = releasetimeVideoMsg.Payload;
+                    videoPlay.VideoPlays = closeRealtimeVideosMsg.Payload;
                     Message?.Invoke(this, WebMessageType.CloseRealtimeVideos, videoPlay);
                     break;
                 // 播放历史视频
@@ -155,8 +155,8 @@ namespace PRIDENO.GIS.MobileWeb
                     break;
                 // 页面跳转
                 case WebMessageType.HrefNavigate:
-                    var src = Util.JsonConvert.DeserializeObject<MobileMessage<NavigateModulesModel>>(jsonParams);
-                    Message?.Invoke(this, WebMessageType.HrefNavigate, src.Payload);
+                    var navigateMsg = Util.JsonConvert.DeserializeObject<MobileMessage<NavigateModulesModel>>(jsonParams);
+                    Message?.Invoke(this, WebMessageType.HrefNavigate, navigateMsg.Payload);
                     break;
                 case WebMessageType.TimedOut:
                     RuntimeData.NotificationService.Alert("登录超时", "登录超时，请重新登录！");
