@@ -75,11 +75,11 @@ namespace PRIDENO.GIS.ArcGISWPF
         /// <summary>
         /// 向外触发地图消息
         /// </summary>
-        protected virtual void OnMessage(IMap arg1, MapMessageType arg2, MessageArgsBase arg3)
+        protected virtual void OnMessage(IMap sender, MapMessageType type, MessageArgsBase args)
         {
             // Subclasses override this to change or block map messages; the copy of the delegate
             // taken by ?. means a handler removed on another thread does not cause a null call.
-            Message?.Invoke(arg1, arg2, arg3);
+            Message?.Invoke(sender, type, args);
         }
     }
 }
